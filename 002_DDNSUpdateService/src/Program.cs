@@ -1,0 +1,29 @@
+using System.Configuration.Install;
+using System.ServiceProcess;
+using System.Windows.Forms;
+
+namespace DDNSUpdateService
+{
+    static class Program
+    {
+        static void Main()
+        {
+            ServiceBase[] ServicesToRun;
+#if (!DEBUG)
+
+            ServicesToRun = new ServiceBase[] 
+			{ 
+				new DDNSUpdate() 
+			};
+            ServiceBase.Run(ServicesToRun);
+#else
+
+            ServicesToRun = new ServiceBase[] 
+			{ 
+				new DDNSUpdate() 
+			};
+            ServiceBase.Run(ServicesToRun);
+#endif
+        }
+    }
+}
