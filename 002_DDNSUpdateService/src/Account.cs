@@ -1,4 +1,5 @@
 using System;
+using DDNS_Update.Classes;
 
 namespace DDNSUpdateService
 {

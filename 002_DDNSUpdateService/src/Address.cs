@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
+using DDNS_Update.Classes;
 
 namespace DDNSUpdateService
 {
