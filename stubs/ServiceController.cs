@@ -53,8 +53,14 @@ namespace System.ServiceProcess
             {
                 throw new InvalidOperationException("Cannot stop service " + ServiceName + ".");
             }
-            while (Status != ServiceControllerStatus.Stopped)
+            //mono-service calls OnStop and removes the lock file; a host that hangs after that
+            //(unloading the service while a web request is under way) is ended ...
+            for (int waited = 0; Syscall.kill(processId, 0) == 0; waited += 100)
             {
+                if (waited >= 5000 && Status == ServiceControllerStatus.Stopped)
+                {
+                    Syscall.kill(processId, Signum.SIGKILL);
+                }
                 Thread.Sleep(100);
             }
         }
