@@ -26,7 +26,8 @@ records_lock = threading.Lock()
 
 
 def make_certificates():
-    """The CA and one certificate for all the HTTPS providers' host names, made once."""
+    """The CA and one certificate for all the HTTPS providers' host names, made once; each CA is named apart,
+    since Mono's trust store keeps one certificate a name."""
     ca, key, cert = (os.path.join(CERTS, name) for name in ('ca.pem', 'server.key', 'server.pem'))
     if not os.path.exists(cert):
         os.makedirs(CERTS, exist_ok=True)
@@ -34,7 +35,7 @@ def make_certificates():
         with open(ext, 'w') as f:
             f.write('subjectAltName=' + ','.join('DNS:' + host for host in HTTPS_HOSTS) + '\n')
         run = lambda *args: subprocess.run(['openssl'] + list(args), check=True, capture_output=True)
-        run('req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '3650', '-subj', '/CN=DDNS stand-in CA',
+        run('req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '3650', '-subj', '/CN=DDNS stand-in CA ' + os.urandom(4).hex(),
             '-keyout', ca_key, '-out', ca)
         run('req', '-newkey', 'rsa:2048', '-nodes', '-subj', '/CN=' + HTTPS_HOSTS[0], '-keyout', key, '-out', csr)
         run('x509', '-req', '-days', '3650', '-in', csr, '-CA', ca, '-CAkey', ca_key, '-CAcreateserial',
