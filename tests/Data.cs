@@ -40,6 +40,12 @@ namespace DDNSUpdate.Tests
             new Settings().save("", "", "", "1800000", port, "127.0.0.1", true);
         }
 
+        // Adds an account as the window's Add New does, with the password "pass".
+        public static void AddAccount(string username, string domainname, bool isActive, string serviceProvider)
+        {
+            Assert.True(new Address(new Settings()).newAccount(username, domainname, "pass", isActive, serviceProvider));
+        }
+
         public static XmlDocument Load(string name)
         {
             XmlDocument document = new XmlDocument();
@@ -116,7 +122,7 @@ namespace DDNSUpdate.Tests
             string probe = Guid.NewGuid().ToString("N") + ".probe.example";
             Data.Reset();
             Data.UseStandIn();
-            new Address(new Settings()).newAccount("probe", probe, "pass", true, "ZoneEdit");
+            Data.AddAccount("probe", probe, true, "ZoneEdit");
             Start();
             Data.WaitFor(() => Data.Records().ContainsKey(probe) && Data.HistoryCount() == 1);
             Data.Reset();

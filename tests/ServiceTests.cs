@@ -1,10 +1,8 @@
 extern alias service;
-extern alias window;
 using System;
 using System.Collections;
 using System.Configuration.Install;
 using Xunit;
-using window::DDNS_Update.Classes;
 using ServiceAddress = service::DDNSUpdateService.Address;
 using ServiceSettings = service::DDNS_Update.Classes.Settings;
 
@@ -32,7 +30,7 @@ namespace DDNSUpdate.Tests
             using (Window window = new Window())
             {
                 window.Click("btnService_Click");
-                Assert.True(new Address(new Settings()).newAccount("joe", name, "pass", true, "ZoneEdit"));
+                Data.AddAccount("joe", name, true, "ZoneEdit");
                 window.Click("btnStart_Click");
                 Data.WaitFor(() => Data.Records().ContainsKey(name) && Data.HistoryCount() == 1);
                 Assert.Equal("127.0.0.1", Data.Records()[name]);

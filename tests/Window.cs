@@ -55,7 +55,6 @@ namespace DDNSUpdate.Tests
         public void Dispose()
         {
             Form.Dispose();
-            Service.Stop();
         }
     }
 }

@@ -24,11 +24,6 @@ namespace DDNSUpdate.Tests
             Service.Stop();
         }
 
-        private static void AddAccount(string username, string domainname, bool isActive, string serviceProvider)
-        {
-            Assert.True(new Address(new Settings()).newAccount(username, domainname, "pass", isActive, serviceProvider));
-        }
-
         private static XmlNodeList Domains()
         {
             return Data.Load("Accounts.xml").SelectNodes("/Accounts/Account/domain");
@@ -42,12 +37,12 @@ namespace DDNSUpdate.Tests
         // Active accounts on providers that reach the stand-in in each way; their record names by the stand-in.
         private string[] AddActiveAccounts()
         {
-            AddAccount("zone", "zone-" + m_Run + ".example", true, "ZoneEdit");
-            AddAccount("self", "self-" + m_Run + ".example", true, "SelfHost");
-            AddAccount("dhis-" + m_Run, "dhis.example", true, "DHIS");
-            AddAccount("dyn", "dyn-" + m_Run + ".example", true, "DynDns");
-            AddAccount("enom", "www.enom-" + m_Run + ".example", true, "Enom");
-            AddAccount("off", "off-" + m_Run + ".example", false, "ZoneEdit");
+            Data.AddAccount("zone", "zone-" + m_Run + ".example", true, "ZoneEdit");
+            Data.AddAccount("self", "self-" + m_Run + ".example", true, "SelfHost");
+            Data.AddAccount("dhis-" + m_Run, "dhis.example", true, "DHIS");
+            Data.AddAccount("dyn", "dyn-" + m_Run + ".example", true, "DynDns");
+            Data.AddAccount("enom", "www.enom-" + m_Run + ".example", true, "Enom");
+            Data.AddAccount("off", "off-" + m_Run + ".example", false, "ZoneEdit");
             return new[] { "zone-" + m_Run + ".example", "self-" + m_Run + ".example", "dhis-" + m_Run,
                 "dyn-" + m_Run + ".example", "www.enom-" + m_Run + ".example" };
         }
@@ -70,7 +65,7 @@ namespace DDNSUpdate.Tests
         [Fact]
         public void StartShowsTheIpAndStartsTheService()
         {
-            AddAccount("joe", "home.example", false, "ZoneEdit");
+            Data.AddAccount("joe", "home.example", false, "ZoneEdit");
             using (Window window = new Window())
             {
                 Assert.Equal("127.0.0.1", window.Text("lblCurrentIP"));
@@ -150,7 +145,7 @@ namespace DDNSUpdate.Tests
         [Fact]
         public void SelectingAnAccountFillsItsFields()
         {
-            AddAccount("joe", "home.example", true, "DynDns");
+            Data.AddAccount("joe", "home.example", true, "DynDns");
             using (Window window = new Window())
             {
                 ShowTab(window, "tabAccounts");
@@ -197,7 +192,7 @@ namespace DDNSUpdate.Tests
         [Fact]
         public void UpdateRefusesWithoutSelectionOrProviderAndSavesTheChanges()
         {
-            AddAccount("joe", "home.example", false, "ZoneEdit");
+            Data.AddAccount("joe", "home.example", false, "ZoneEdit");
             using (Window window = new Window())
             {
                 ShowTab(window, "tabAccounts");
@@ -225,8 +220,8 @@ namespace DDNSUpdate.Tests
         [Fact]
         public void DeleteAsksAndTheAccountGoesWithItsLastDomain()
         {
-            AddAccount("joe", "one.example", false, "ZoneEdit");
-            AddAccount("joe", "two.example", false, "ZoneEdit");
+            Data.AddAccount("joe", "one.example", false, "ZoneEdit");
+            Data.AddAccount("joe", "two.example", false, "ZoneEdit");
             using (Window window = new Window())
             {
                 ListView accounts = window.Get<ListView>("lstAccounts");
