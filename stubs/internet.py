@@ -6,7 +6,8 @@ Usage: python3 stubs/internet.py [port]   (default 8080)
 Point the programs at it with their own proxy setting: Use Proxy, address 127.0.0.1, this port.
 GET http://127.0.0.1:<port>/records lists the records that arrived, one "name ip" line each.
 HTTPS providers are reached by CONNECT: TLS with a certificate signed by a CA made here on the first
-start (stubs/certs/, kept out of git) and added to Mono's trust store with cert-sync --user.
+start (stubs/certs/, kept out of git) and added to Mono's trust store with cert-sync --user, keeping the
+certificates the store already holds.
 """
 import os
 import ssl
@@ -40,7 +41,15 @@ def make_certificates():
         run('req', '-newkey', 'rsa:2048', '-nodes', '-subj', '/CN=' + HTTPS_HOSTS[0], '-keyout', key, '-out', csr)
         run('x509', '-req', '-days', '3650', '-in', csr, '-CA', ca, '-CAkey', ca_key, '-CAcreateserial',
             '-extfile', ext, '-out', cert)
-    subprocess.run(['cert-sync', '--user', ca], check=True, capture_output=True)
+    # cert-sync takes its file as the whole trusted list: hand it the user's trusted certificates as well as the CA
+    store = os.path.join(os.environ.get('XDG_CONFIG_HOME') or os.path.expanduser('~/.config'), '.mono', 'new-certs', 'Trust')
+    trusted = [os.path.join(store, name) for name in os.listdir(store)] if os.path.isdir(store) else []
+    bundle = os.path.join(CERTS, 'trusted.pem')
+    with open(bundle, 'w') as out:
+        for name in trusted + [ca]:
+            with open(name) as f:
+                out.write(f.read() + '\n')
+    subprocess.run(['cert-sync', '--user', bundle], check=True, capture_output=True)
     context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
     context.load_cert_chain(cert, key)
     return context
