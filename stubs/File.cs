@@ -8,8 +8,6 @@ namespace System.IO
 {
     public static class File
     {
-        private const FileSystemRights WriteRights = FileSystemRights.Write | FileSystemRights.Modify | FileSystemRights.FullControl;
-
         public static FileSecurity GetAccessControl(string path)
         {
             FileAccessPermissions permissions = new UnixFileInfo(UnixPath(path)).FileAccessPermissions;
@@ -36,7 +34,7 @@ namespace System.IO
                     continue;
                 }
                 permissions |= FileAccessPermissions.UserRead | FileAccessPermissions.GroupRead | FileAccessPermissions.OtherRead;
-                if ((rule.FileSystemRights & WriteRights) != 0)
+                if ((rule.FileSystemRights & FileSystemRights.Write) != 0)
                 {
                     permissions |= FileAccessPermissions.UserWrite | FileAccessPermissions.GroupWrite | FileAccessPermissions.OtherWrite;
                 }

@@ -65,6 +65,14 @@ namespace System.ServiceProcess
             }
         }
 
+        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        {
+            while (Status != desiredStatus)
+            {
+                Thread.Sleep(100);
+            }
+        }
+
         // mono-service catches SIGTERM, to call OnStop and remove the lock file, once the service has started.
         private static bool HandlesStop(int processId)
         {

@@ -56,19 +56,20 @@ def make_certificates():
 
 
 def record_name(query):
-    """The record a provider's update names: its host, else the login it carries, else its id."""
+    """The record a provider's update names: its host, else its id, else the login it carries."""
     for key in ('hostname', 'host'):
         if query.get(key):
             return query[key]
     if query.get('HostName'):
         return query['HostName'] + ('.' + query['Zone'] if query.get('Zone') else '')
+    if query.get('id'):
+        return query['id']
     for key in ('username', 'email'):
         if query.get(key):
             return query[key]
     for key, value in query.items():
         if value == '' and '-' in key:  # MyDyn.de: ?<login>-<password>
             return key.split('-', 1)[0]
-    return query.get('id')
 
 
 class Internet(BaseHTTPRequestHandler):

@@ -30,7 +30,8 @@ namespace DDNSUpdate.Tests
             string shipped = Path.Combine(Application.StartupPath, "..", "001_DDNSUpdate", "src", "XML");
             foreach (string name in new[] { "Accounts.xml", "History.xml", "Settings.xml" })
             {
-                File.Copy(Path.Combine(shipped, name), Xml(name), true);
+                File.Delete(Xml(name));
+                File.Copy(Path.Combine(shipped, name), Xml(name));
             }
         }
 
@@ -40,10 +41,10 @@ namespace DDNSUpdate.Tests
             new Settings().save("", "", "", "1800000", port, "127.0.0.1", true);
         }
 
-        // Adds an account as the window's Add New does, with the password "pass".
-        public static void AddAccount(string username, string domainname, bool isActive, string serviceProvider)
+        // Adds an account as the window's Add New does, with the password "pass" unless given.
+        public static void AddAccount(string username, string domainname, bool isActive, string serviceProvider, string password = "pass")
         {
-            Assert.True(new Address(new Settings()).newAccount(username, domainname, "pass", isActive, serviceProvider));
+            Assert.True(new Address(new Settings()).newAccount(username, domainname, password, isActive, serviceProvider));
         }
 
         public static XmlDocument Load(string name)

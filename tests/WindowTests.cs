@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using Mono.Unix;
 using Xunit;
 using window::DDNS_Update.Classes;
 
@@ -38,13 +39,14 @@ namespace DDNSUpdate.Tests
         private string[] AddActiveAccounts()
         {
             Data.AddAccount("zone", "zone-" + m_Run + ".example", true, "ZoneEdit");
-            Data.AddAccount("self", "self-" + m_Run + ".example", true, "SelfHost");
+            Data.AddAccount("self", "self-" + m_Run + ".example", true, "SelfHost", "p#ss &+");
             Data.AddAccount("dhis-" + m_Run, "dhis.example", true, "DHIS");
             Data.AddAccount("dyn", "dyn-" + m_Run + ".example", true, "DynDns");
             Data.AddAccount("enom", "www.enom-" + m_Run + ".example", true, "Enom");
+            Data.AddAccount("made", "made-" + m_Run, true, "DNSMadeEasy");
             Data.AddAccount("off", "off-" + m_Run + ".example", false, "ZoneEdit");
             return new[] { "zone-" + m_Run + ".example", "self-" + m_Run + ".example", "dhis-" + m_Run,
-                "dyn-" + m_Run + ".example", "www.enom-" + m_Run + ".example" };
+                "dyn-" + m_Run + ".example", "www.enom-" + m_Run + ".example", "made-" + m_Run };
         }
 
         private void AssertAllActiveUpdated(string[] names)
@@ -52,7 +54,7 @@ namespace DDNSUpdate.Tests
             var records = Data.Records();
             Assert.All(names, name => Assert.Equal("127.0.0.1", records[name]));
             Assert.False(records.ContainsKey("off-" + m_Run + ".example"));
-            Assert.Equal(5, Data.HistoryCount());
+            Assert.Equal(6, Data.HistoryCount());
             Assert.All(Data.Load("History.xml").DocumentElement.ChildNodes.Cast<XmlElement>(),
                 item => Assert.StartsWith("good 127.0.0.1", item.InnerText));
             foreach (XmlElement domain in Domains())
@@ -78,6 +80,8 @@ namespace DDNSUpdate.Tests
                 Assert.Equal(19, window.Get<ComboBox>("cboServiceProvider").Items.Count);
                 Assert.NotNull(window.Get<PictureBox>("imgMain").Image);
                 Assert.NotNull(window.Form.Icon);
+                Assert.All(new[] { "Accounts.xml", "History.xml", "Settings.xml" }, name =>
+                    Assert.False(new UnixFileInfo(Data.Xml(name)).FileAccessPermissions.HasFlag(FileAccessPermissions.OtherWrite), name));
             }
         }
 
@@ -124,7 +128,7 @@ namespace DDNSUpdate.Tests
                 AssertAllActiveUpdated(names);
 
                 window.Click("btnUpdate_Click");
-                Assert.Equal(6, Data.HistoryCount());
+                Assert.Equal(7, Data.HistoryCount());
                 Assert.Equal("dhis.example", Data.Load("History.xml").DocumentElement.LastChild.Attributes["domainName"].Value);
             }
         }
@@ -137,7 +141,7 @@ namespace DDNSUpdate.Tests
             {
                 string[] names = AddActiveAccounts();
                 window.Click("timer_Tick");
-                Assert.Equal(6, window.Get<ListView>("lstAccounts").Items.Count);
+                Assert.Equal(7, window.Get<ListView>("lstAccounts").Items.Count);
                 AssertAllActiveUpdated(names);
             }
         }

@@ -44,13 +44,13 @@ namespace DDNS_Update
         {
             try
             {
-                // add security to files 
-                AddFileSecurity(Application.StartupPath + @"\XML\Accounts.xml", "Everyone",
-                FileSystemRights.FullControl, AccessControlType.Allow);
-                AddFileSecurity(Application.StartupPath + @"\XML\History.xml", "Everyone",
-                FileSystemRights.FullControl, AccessControlType.Allow);
-                AddFileSecurity(Application.StartupPath + @"\XML\Settings.xml", "Everyone",
-                FileSystemRights.FullControl, AccessControlType.Allow);
+                // add security to files for the service's account ...
+                AddFileSecurity(Application.StartupPath + @"\XML\Accounts.xml", @"NT AUTHORITY\NETWORK SERVICE",
+                FileSystemRights.Modify, AccessControlType.Allow);
+                AddFileSecurity(Application.StartupPath + @"\XML\History.xml", @"NT AUTHORITY\NETWORK SERVICE",
+                FileSystemRights.Modify, AccessControlType.Allow);
+                AddFileSecurity(Application.StartupPath + @"\XML\Settings.xml", @"NT AUTHORITY\NETWORK SERVICE",
+                FileSystemRights.Read, AccessControlType.Allow);
                 //get the settings from the settings file ...
                 m_Settings = new Settings();
                 //add all settings to the form ...
@@ -452,6 +452,7 @@ namespace DDNS_Update
                 if (status == "Running")
                 {
                     m_Controller.Stop();
+                    m_Controller.WaitForStatus(ServiceControllerStatus.Stopped);
                     SetStatus();
                 }
 
@@ -577,6 +578,7 @@ namespace DDNS_Update
                     if (status == "Running")
                     {
                         m_Controller.Stop();
+                        m_Controller.WaitForStatus(ServiceControllerStatus.Stopped);
                         SetStatus();
                     }
                     //delete it ...
@@ -642,6 +644,7 @@ namespace DDNS_Update
                 if (status == "Running")
                 {
                     m_Controller.Stop();
+                    m_Controller.WaitForStatus(ServiceControllerStatus.Stopped);
                     SetStatus();
                 }
                 //update the account ...
@@ -698,6 +701,7 @@ namespace DDNS_Update
                 if (status == "Running")
                 {
                     m_Controller.Stop();
+                    m_Controller.WaitForStatus(ServiceControllerStatus.Stopped);
                     SetStatus();
                 }
                 //create new account ...
@@ -709,8 +713,8 @@ namespace DDNS_Update
                 SetStatus();
                 //if there is errors ...
                 if (!val) { lblAccountsError.Text = m_Address.ErrorMessage[0]; }
-                //show results ...
-                lblAccountInfo.Text = "New Account Added.";
+                //else show results ...
+                else { lblAccountInfo.Text = "New Account Added."; }
                 //refresh account list ...
                 m_Address = new Address(m_Settings);
                 SetAccounts(cboServiceProvider.SelectedIndex);
@@ -740,6 +744,12 @@ namespace DDNS_Update
             Cursor = Cursors.WaitCursor;
             //remove errors and test mesg ...
             lblTestSettings.Text = "";
+            //a refused or failed save is not tested ...
+            if (lblSettingsError.Text != "")
+            {
+                Cursor = Cursors.Default;
+                return;
+            }
             //refresh the ip address ...
             bool val = m_Address.refresh();
             //on error show the error ...

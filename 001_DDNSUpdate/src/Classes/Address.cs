@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Security;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;
@@ -152,23 +153,25 @@ namespace DDNS_Update.Classes
                             document.Load(Application.StartupPath + @"\XML\History.xml");
                             XmlElement docE = document.DocumentElement;
                             string currentXML = docE.InnerXml;
-                            docE.InnerXml = currentXML + @"<item domainName=""" + m_Accounts[i].DomainName +
-                                            @""" ip=""" + m_CurrentIP + @""" date=""" + System.DateTime.Today.Day.ToString() + " - " + System.DateTime.Today.Month.ToString() + " - " + System.DateTime.Today.Year.ToString() +
-                                            @""">" + "<![CDATA[" + ReturnValue + "]]>" + "</item>";
+                            docE.InnerXml = currentXML + @"<item domainName=""" + SecurityElement.Escape(m_Accounts[i].DomainName) +
+                                            @""" ip=""" + SecurityElement.Escape(m_CurrentIP) + @""" date=""" + System.DateTime.Today.Day.ToString() + " - " + System.DateTime.Today.Month.ToString() + " - " + System.DateTime.Today.Year.ToString() +
+                                            @""">" + "<![CDATA[" + ReturnValue.Replace("]]>", "]]]]><![CDATA[>") + "]]>" + "</item>";
                             document.Save(Application.StartupPath + @"\XML\History.xml");
                         }
                     }
                     catch (Exception e)
                     {
+                        isSuccesfull = false;
+                        m_ErrorMessage.Add(e.Message);
                         //Historie opdateer
                         ReturnValue = e.ToString();
                         XmlDocument document = new XmlDocument();
                         document.Load(Application.StartupPath + @"\XML\History.xml");
                         XmlElement docE = document.DocumentElement;
                         string currentXML = docE.InnerXml;
-                        docE.InnerXml = currentXML + @"<item domainName=""" + m_Accounts[i].DomainName +
-                                            @""" ip=""" + m_CurrentIP + @""" date=""" + System.DateTime.Today.Day.ToString() + " - " + System.DateTime.Today.Month.ToString() + " - " + System.DateTime.Today.Year.ToString() +
-                                            @""">" + "<![CDATA[" + ReturnValue + "]]>" + "</item>";
+                        docE.InnerXml = currentXML + @"<item domainName=""" + SecurityElement.Escape(m_Accounts[i].DomainName) +
+                                            @""" ip=""" + SecurityElement.Escape(m_CurrentIP) + @""" date=""" + System.DateTime.Today.Day.ToString() + " - " + System.DateTime.Today.Month.ToString() + " - " + System.DateTime.Today.Year.ToString() +
+                                            @""">" + "<![CDATA[" + ReturnValue.Replace("]]>", "]]]]><![CDATA[>") + "]]>" + "</item>";
                         document.Save(Application.StartupPath + @"\XML\History.xml");
                     }
                 }
@@ -341,11 +344,11 @@ namespace DDNS_Update.Classes
                 selectedNode = document.SelectSingleNode(@"/Accounts/Account[@UserName='" + username + @"' and @UniqueKey='" + m_Utils.Encrypt(password) + @"' and @ServiceProvider='" + serviceProvider + @"']");
                 XmlNode dNode = selectedNode;
                 string currentXML = dNode.InnerXml;
-                dNode.InnerXml = currentXML + @"<domain guid=""" + accountGuid.ToString() + @""" currentIP=""0.0.0.0"" name=""" + domainname + @""" Active=""" + isActive.ToString() + @""" />";
+                dNode.InnerXml = currentXML + @"<domain guid=""" + accountGuid.ToString() + @""" currentIP=""0.0.0.0"" name=""" + SecurityElement.Escape(domainname) + @""" Active=""" + isActive.ToString() + @""" />";
             }
             else //New account
             {
-                newItem = @"<Account UserName=""" + username + @""" ServiceProvider=""" + serviceProvider + @""" UniqueKey=""" + m_Utils.Encrypt(password) + @"""><domain guid=""" + accountGuid.ToString() + @""" currentIP=""0.0.0.0"" name=""" + domainname + @""" Active=""" + isActive.ToString() + @""" /></Account>";
+                newItem = @"<Account UserName=""" + SecurityElement.Escape(username) + @""" ServiceProvider=""" + serviceProvider + @""" UniqueKey=""" + m_Utils.Encrypt(password) + @"""><domain guid=""" + accountGuid.ToString() + @""" currentIP=""0.0.0.0"" name=""" + SecurityElement.Escape(domainname) + @""" Active=""" + isActive.ToString() + @""" /></Account>";
                 document.DocumentElement.InnerXml += newItem;
             }
             document.Save(Application.StartupPath + @"\XML\Accounts.xml");
@@ -415,7 +418,7 @@ namespace DDNS_Update.Classes
                 Req.Proxy = webProxy;
                 Req.ContentType = "text/html; charset=utf-8";
                 Req.UserAgent = "QuaviLia-DDNS Updater-1.0";
-                Req.ContentLength = 2000;
+                Req.ContentLength = 0;
                 Req.Accept = "*/*";
                 HttpWebResponse Res = (HttpWebResponse)Req.GetResponse();
                 using (StreamReader StreamIn = new StreamReader(Res.GetResponseStream()))

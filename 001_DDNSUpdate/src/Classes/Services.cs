@@ -50,7 +50,7 @@ namespace DDNS_Update.Classes
             m_ServiceProviderKeys.Add("10", "DtDNS");
             m_ServiceProviders.Add("mtgsy.net", "http://www.mtgsy.net/dns/update.php?email={2}&pass={3}&hb=0&ip={1}&RandomNumber=" + randomNumber.ToString());
             m_ServiceProviderKeys.Add("11", "mtgsy.net");
-            m_ServiceProviders.Add("DNSMadeEasy", "https://www.dnsmadeeasy.com/servlet/updateip?username={2}&password={3}&id=" + randomNumber.ToString() + "&ip={1}");
+            m_ServiceProviders.Add("DNSMadeEasy", "https://www.dnsmadeeasy.com/servlet/updateip?username={2}&password={3}&id={0}&ip={1}");
             m_ServiceProviderKeys.Add("12", "DNSMadeEasy");
             m_ServiceProviders.Add("Gradwell", "http://www.gradwell.com/dyndns/dyndns.pl?hostname={0}&myip={1}&RandomNumber=" + randomNumber.ToString());
             m_ServiceProviderKeys.Add("13", "Gradwell");
@@ -65,7 +65,7 @@ namespace DDNS_Update.Classes
         }
         public string updateDNSMadeEasy(string userName, string password, string domainName, string ip)
         {
-            string url = string.Format(m_ServiceProviders["DNSMadeEasy"].ToString(), domainName, ip, userName, password);
+            string url = string.Format(m_ServiceProviders["DNSMadeEasy"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
             XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
@@ -130,7 +130,7 @@ namespace DDNS_Update.Classes
         public string updateDHIS(string userName, string password, string domainName, string ip)
         {
             int updateTimeOut = Convert.ToInt32(Math.Round(Convert.ToDouble(m_Settings.UpdateIntervals / 1000 / 60), 0)) + 1;
-            string url = string.Format(m_ServiceProviders["DHIS"].ToString(), domainName, ip, userName,password,updateTimeOut.ToString());
+            string url = string.Format(m_ServiceProviders["DHIS"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password), updateTimeOut.ToString());
             XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
@@ -138,7 +138,7 @@ namespace DDNS_Update.Classes
         }
         public string updateDNSExit(string userName, string password, string domainName, string ip)
         {
-            string url = string.Format(m_ServiceProviders["DNSExit"].ToString(), domainName, ip, userName, password);
+            string url = string.Format(m_ServiceProviders["DNSExit"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
             XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
@@ -146,7 +146,7 @@ namespace DDNS_Update.Classes
         }
         public string updateQuint(string userName, string password, string domainName, string ip)
         {
-            string url = string.Format(m_ServiceProviders["Quint NS"].ToString(), domainName, ip, userName, password);
+            string url = string.Format(m_ServiceProviders["Quint NS"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
             XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
@@ -154,7 +154,7 @@ namespace DDNS_Update.Classes
         }
         public string updateMtgsy(string userName, string password, string domainName, string ip)
         {
-            string url = string.Format(m_ServiceProviders["mtgsy.net"].ToString(), domainName, ip, userName, password);
+            string url = string.Format(m_ServiceProviders["mtgsy.net"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
             XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
@@ -162,7 +162,7 @@ namespace DDNS_Update.Classes
         }
         public string updateDtDNS(string userName, string password, string domainName, string ip)
         {
-            string url = string.Format(m_ServiceProviders["DtDNS"].ToString(), domainName, ip, userName, password);
+            string url = string.Format(m_ServiceProviders["DtDNS"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
             XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
@@ -170,7 +170,7 @@ namespace DDNS_Update.Classes
         }
         public string updateMyDyn(string userName, string password, string domainName, string ip)
         {
-            string url = string.Format(m_ServiceProviders["MyDyn.de"].ToString(), domainName, ip, userName, password);
+            string url = string.Format(m_ServiceProviders["MyDyn.de"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
             XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
@@ -186,7 +186,7 @@ namespace DDNS_Update.Classes
         }
         public string updateSelfHost(string userName, string password, string domainName, string ip)
         {
-            string url = string.Format(m_ServiceProviders["SelfHost"].ToString(), domainName, ip, userName, password);
+            string url = string.Format(m_ServiceProviders["SelfHost"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
             XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
@@ -203,7 +203,7 @@ namespace DDNS_Update.Classes
                 else
                     zone = zone + "." + hostParts[i];
             }
-            string url = string.Format(m_ServiceProviders["Enom"].ToString(), hostParts[0], ip, zone, password);
+            string url = string.Format(m_ServiceProviders["Enom"].ToString(), hostParts[0], ip, zone, Uri.EscapeDataString(password));
             XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
