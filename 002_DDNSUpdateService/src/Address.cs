@@ -175,6 +175,8 @@ namespace DDNSUpdateService
 
                     catch (Exception ex)
                     {
+                        result = false;
+                        m_ErrorMessage.Add(ex.Message);
                         updateStatus = ex.ToString();
 
                         //update the History
