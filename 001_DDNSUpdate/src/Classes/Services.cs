@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Collections;
 using System.Net;
-using System.Xml;
 using System.IO;
 using System.Windows.Forms;
 
@@ -13,7 +12,7 @@ namespace DDNS_Update.Classes
         private Hashtable m_ServiceProviders;
         private Hashtable m_ServiceProviderKeys;
         private Settings  m_Settings;
-        public  Services(Classes.Settings settings)
+        public  Services(Settings settings)
         {
             m_ServiceProviders = new Hashtable();
             m_ServiceProviderKeys = new Hashtable();
@@ -66,7 +65,6 @@ namespace DDNS_Update.Classes
         public string updateDNSMadeEasy(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["DNSMadeEasy"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -74,7 +72,6 @@ namespace DDNS_Update.Classes
         public string updateGradwell(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["Gradwell"].ToString(), domainName, ip);
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url, userName, password);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -82,7 +79,6 @@ namespace DDNS_Update.Classes
         public string updateImpulso(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["Impulso"].ToString(), domainName, ip);
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url, userName, password);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -90,7 +86,6 @@ namespace DDNS_Update.Classes
         public string updateOpenDNS(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["OpenDNS"].ToString(), domainName, ip);
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url, userName, password);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -98,7 +93,6 @@ namespace DDNS_Update.Classes
         public string updateEasyDNS(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["easyDNS"].ToString(), domainName, ip);
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url, userName, password);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -106,7 +100,6 @@ namespace DDNS_Update.Classes
         public string updateChangeIP(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["ChangeIP"].ToString(), domainName, ip);
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url, userName, password);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -114,7 +107,6 @@ namespace DDNS_Update.Classes
         public string updateLoopia(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["Loopia"].ToString(), domainName, ip);
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url, userName, password);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -122,16 +114,14 @@ namespace DDNS_Update.Classes
         public string updateZoneEdit(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["ZoneEdit"].ToString(), domainName, ip);
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url, userName, password);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
         }
         public string updateDHIS(string userName, string password, string domainName, string ip)
         {
-            int updateTimeOut = Convert.ToInt32(Math.Round(Convert.ToDouble(m_Settings.UpdateIntervals / 1000 / 60), 0)) + 1;
+            int updateTimeOut = m_Settings.UpdateIntervals / 1000 / 60 + 1;
             string url = string.Format(m_ServiceProviders["DHIS"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password), updateTimeOut.ToString());
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -139,7 +129,6 @@ namespace DDNS_Update.Classes
         public string updateDNSExit(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["DNSExit"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -147,7 +136,6 @@ namespace DDNS_Update.Classes
         public string updateQuint(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["Quint NS"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -155,7 +143,6 @@ namespace DDNS_Update.Classes
         public string updateMtgsy(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["mtgsy.net"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -163,7 +150,6 @@ namespace DDNS_Update.Classes
         public string updateDtDNS(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["DtDNS"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -171,7 +157,6 @@ namespace DDNS_Update.Classes
         public string updateMyDyn(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["MyDyn.de"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -179,7 +164,6 @@ namespace DDNS_Update.Classes
         public string updateDynDNS(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["DynDns"].ToString(), domainName, ip);
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url, userName, password);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -187,7 +171,6 @@ namespace DDNS_Update.Classes
         public string updateSelfHost(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["SelfHost"].ToString(), domainName, ip, Uri.EscapeDataString(userName), Uri.EscapeDataString(password));
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -204,7 +187,6 @@ namespace DDNS_Update.Classes
                     zone = zone + "." + hostParts[i];
             }
             string url = string.Format(m_ServiceProviders["Enom"].ToString(), hostParts[0], ip, zone, Uri.EscapeDataString(password));
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -212,7 +194,6 @@ namespace DDNS_Update.Classes
         public string updateDnsPark(string userName, string password, string domainName, string ip)
         {
             string url = string.Format(m_ServiceProviders["DnsPark"].ToString(), domainName, ip);
-            XmlDocument doc = new XmlDocument();
             WebResponse resp = getResponse(url, userName, password);
             using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                 return sr.ReadToEnd();
@@ -229,16 +210,14 @@ namespace DDNS_Update.Classes
                     credentials = new NetworkCredential(m_Settings.UserName, m_Settings.Password,m_Settings.DomainName);
                 proxy = new WebProxy(m_Settings.ProxyAddress + ":" + m_Settings.Port, true, null,credentials);
             }
-            WebRequest req = WebRequest.Create(url);
-            HttpWebRequest httpReq = (HttpWebRequest)req;
+            HttpWebRequest httpReq = (HttpWebRequest)WebRequest.Create(url);
             httpReq.Proxy = proxy;
             httpReq.Method = "GET";
             httpReq.ContentType = "text/html; charset=utf-8"; 
             httpReq.UserAgent = "QuaviLia-DDNS Updater-1.0";
             httpReq.ContentLength = 0;
             httpReq.Accept = "*/*";
-            HttpWebResponse httpResp = (HttpWebResponse)httpReq.GetResponse();
-            return httpResp;
+            return httpReq.GetResponse();
         }
         private WebResponse getResponse(string url, string userName, string password)
         {
@@ -253,8 +232,7 @@ namespace DDNS_Update.Classes
                     credentials = new NetworkCredential(m_Settings.UserName, m_Settings.Password,m_Settings.DomainName);
                 proxy = new WebProxy(m_Settings.ProxyAddress + ":" + m_Settings.Port, true, null,credentials);
             }
-            WebRequest req = WebRequest.Create(url);
-            HttpWebRequest httpReq = (HttpWebRequest)req;
+            HttpWebRequest httpReq = (HttpWebRequest)WebRequest.Create(url);
             httpReq.Proxy = proxy;
             httpReq.Method = "GET";
             httpReq.ContentType = "text/html; charset=utf-8";
@@ -263,10 +241,8 @@ namespace DDNS_Update.Classes
             httpReq.Accept = "*/*";
             httpReq.Headers[HttpRequestHeader.Authorization] = "Basic " + 
             Convert.ToBase64String(Encoding.ASCII.GetBytes(userName + ":" + password));
-            ICredentials credentials2 = new NetworkCredential(userName, password);
-            httpReq.Credentials = credentials2; 
-            HttpWebResponse httpResp = (HttpWebResponse)httpReq.GetResponse();
-            return httpResp;
+            httpReq.Credentials = new NetworkCredential(userName, password);
+            return httpReq.GetResponse();
         }
         public Hashtable ServiceProviders
         {
@@ -282,9 +258,6 @@ namespace DDNS_Update.Classes
             {
                 return m_ServiceProviderKeys;
             }
-        }
-        private void Test()
-        {
         }
     }
 }
