@@ -582,7 +582,7 @@ namespace DDNS_Update
                         SetStatus();
                     }
                     //delete it ...
-                    m_Address.deleteAcount(lstAccounts.SelectedIndices[0]);
+                    m_Address.deleteAccount(lstAccounts.SelectedIndices[0]);
                     //refresh account list ...
                     m_Address = new Address(m_Settings);
                     SetAccounts();

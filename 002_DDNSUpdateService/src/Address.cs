@@ -26,7 +26,6 @@ namespace DDNSUpdateService
             m_Utils = new Utils();
             getAccounts();
             m_Services = new Services(settings);
-            m_Utils.Encrypt("5000"); 
         }
 
         private void getAccounts()
@@ -77,7 +76,7 @@ namespace DDNSUpdateService
                         if (m_Accounts[i].ServiceProvider == "DHIS")
                         {
                             updateStatus = m_Services.updateDHIS(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, this.IP);
-                            m_Accounts[i].CurrentIP = this.IP.ToString();
+                            m_Accounts[i].CurrentIP = this.IP;
                         }                            
 
                         if (m_Accounts[i].CurrentIP != this.IP)//if current ip isn't the same for the account run these
@@ -151,9 +150,9 @@ namespace DDNSUpdateService
                                 updateStatus = m_Services.updateDnsPark(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, this.IP);
 
 
-                            m_Accounts[i].CurrentIP = this.IP.ToString();
+                            m_Accounts[i].CurrentIP = this.IP;
                             //update the IP in the Accounts if it is changed
-                            updateAccount(m_Accounts[i].UserName, m_Accounts[i].DomainName, m_Accounts[i].Password, i, true, m_Accounts[i].ServiceProvider, m_Accounts[i].AccountGuid, this.IP.ToString());
+                            updateAccount(m_Accounts[i].UserName, m_Accounts[i].DomainName, m_Accounts[i].Password, i, true, m_Accounts[i].ServiceProvider, m_Accounts[i].AccountGuid, this.IP);
 
                         }
 
@@ -289,30 +288,30 @@ namespace DDNSUpdateService
                 //sets the request, via proxy if set in the view
                 
 
-                WebRequest r = WebRequest.Create(addressIp2);
+                WebRequest request = WebRequest.Create(addressIp2);
 
-                r.Proxy = proxy;
-                r.Timeout = 5000; //milliseconds
+                request.Proxy = proxy;
+                request.Timeout = 5000; //milliseconds
                 
-                WebResponse result2;
+                WebResponse response;
 
                 try
                 {
-                    result2 = r.GetResponse();
+                    response = request.GetResponse();
                 }
 
                 catch (Exception)
                 {
-                    r = WebRequest.Create(addressIp);
+                    request = WebRequest.Create(addressIp);
 
-                    r.Proxy = proxy;
-                    r.Timeout = 5000; //milliseconds
-                    result2 = r.GetResponse();
+                    request.Proxy = proxy;
+                    request.Timeout = 5000; //milliseconds
+                    response = request.GetResponse();
                 }
                 
 
                 // Get the stream containing content returned by the server
-                using (StreamReader sr = new StreamReader(result2.GetResponseStream()))
+                using (StreamReader sr = new StreamReader(response.GetResponseStream()))
                 {
                     // Read content
                     m_CurrentIP = sr.ReadToEnd();
@@ -323,7 +322,7 @@ namespace DDNSUpdateService
             catch (Exception ex)
             {
                 result = false;
-                m_ErrorMessage.Add(ex.Message.ToString());
+                m_ErrorMessage.Add(ex.Message);
             }
 
             return result;
@@ -334,16 +333,16 @@ namespace DDNSUpdateService
             XmlDocument xDoc = new XmlDocument();
             xDoc.Load(Application.StartupPath + "\\XML\\Accounts.xml");
 
-            XmlNode x = xDoc.SelectSingleNode("/Accounts/Account[@UserName='" + m_Accounts[index].UserName + "' and @UniqueKey='" + m_Utils.Encrypt(m_Accounts[index].Password)+ "' and @ServiceProvider='" + m_Accounts[index].ServiceProvider + "']");
-            XmlNode y = x.SelectSingleNode("domain[@guid='" + m_Accounts[index].AccountGuid + "']");
+            XmlNode accountNode = xDoc.SelectSingleNode("/Accounts/Account[@UserName='" + m_Accounts[index].UserName + "' and @UniqueKey='" + m_Utils.Encrypt(m_Accounts[index].Password)+ "' and @ServiceProvider='" + m_Accounts[index].ServiceProvider + "']");
+            XmlNode domainNode = accountNode.SelectSingleNode("domain[@guid='" + m_Accounts[index].AccountGuid + "']");
 
-            x.Attributes["UserName"].Value = username;
-            x.Attributes["UniqueKey"].Value = m_Utils.Encrypt(password);
-            x.Attributes["ServiceProvider"].Value = serviceProvider;
+            accountNode.Attributes["UserName"].Value = username;
+            accountNode.Attributes["UniqueKey"].Value = m_Utils.Encrypt(password);
+            accountNode.Attributes["ServiceProvider"].Value = serviceProvider;
 
-            y.Attributes["name"].Value = domainname;
-            y.Attributes["Active"].Value = isActive.ToString();
-            y.Attributes["currentIP"].Value = accountIP;
+            domainNode.Attributes["name"].Value = domainname;
+            domainNode.Attributes["Active"].Value = isActive.ToString();
+            domainNode.Attributes["currentIP"].Value = accountIP;
 
             xDoc.Save(Application.StartupPath + "\\XML\\Accounts.xml");
 
@@ -388,8 +387,8 @@ namespace DDNSUpdateService
 
             if (passMatch)
             {
-                XmlNode x = xDoc.SelectSingleNode("/Accounts/Account[@UserName='" + username + "' and @UniqueKey='" + m_Utils.Encrypt(password) + "' and @ServiceProvider='" + serviceProvider + "']");
-                x.AppendChild(domain);
+                XmlNode accountNode = xDoc.SelectSingleNode("/Accounts/Account[@UserName='" + username + "' and @UniqueKey='" + m_Utils.Encrypt(password) + "' and @ServiceProvider='" + serviceProvider + "']");
+                accountNode.AppendChild(domain);
             }
 
             
@@ -411,27 +410,27 @@ namespace DDNSUpdateService
             return result;
         }
 
-        public void deleteAcount(int index)
+        public void deleteAccount(int index)
         {
             XmlDocument xDoc = new XmlDocument();
             xDoc.Load(Application.StartupPath + "\\XML\\Accounts.xml");
-            XmlNode x = xDoc.SelectSingleNode("/Accounts/Account[@UserName='" + m_Accounts[index].UserName + "' and @UniqueKey='" + m_Utils.Encrypt(m_Accounts[index].Password) + "' and @ServiceProvider='" + m_Accounts[index].ServiceProvider + "']");
+            XmlNode accountNode = xDoc.SelectSingleNode("/Accounts/Account[@UserName='" + m_Accounts[index].UserName + "' and @UniqueKey='" + m_Utils.Encrypt(m_Accounts[index].Password) + "' and @ServiceProvider='" + m_Accounts[index].ServiceProvider + "']");
 
             //delete the domain found
-            XmlNode y = x.SelectSingleNode("domain[@guid='" + m_Accounts[index].AccountGuid + "']");
-            string del = y.OuterXml;
-            x.InnerXml = x.InnerXml.Replace(del, "");
+            XmlNode domainNode = accountNode.SelectSingleNode("domain[@guid='" + m_Accounts[index].AccountGuid + "']");
+            string del = domainNode.OuterXml;
+            accountNode.InnerXml = accountNode.InnerXml.Replace(del, "");
 
             xDoc.Save(Application.StartupPath + "\\XML\\Accounts.xml");
 
             xDoc.Load(Application.StartupPath + "\\XML\\Accounts.xml");
-            x = xDoc.SelectSingleNode("/Accounts/Account[@UserName='" + m_Accounts[index].UserName + "' and @UniqueKey='" + m_Utils.Encrypt(m_Accounts[index].Password) + "' and @ServiceProvider='" + m_Accounts[index].ServiceProvider + "']");
+            accountNode = xDoc.SelectSingleNode("/Accounts/Account[@UserName='" + m_Accounts[index].UserName + "' and @UniqueKey='" + m_Utils.Encrypt(m_Accounts[index].Password) + "' and @ServiceProvider='" + m_Accounts[index].ServiceProvider + "']");
 
             //check if there are any remaining domains, if not, then delete the account as well
 
-            if (x.ChildNodes.Count == 0)
+            if (accountNode.ChildNodes.Count == 0)
             {
-                del = x.OuterXml;
+                del = accountNode.OuterXml;
                 xDoc.InnerXml = xDoc.InnerXml.Replace(del, "");
 
                 xDoc.Save(Application.StartupPath + "\\XML\\Accounts.xml");
@@ -496,15 +495,15 @@ namespace DDNSUpdateService
                 //sets the request, via proxy if set in the view
 
 
-                WebRequest r = WebRequest.Create(addressInfo);
+                WebRequest request = WebRequest.Create(addressInfo);
 
-                r.Proxy = proxy;
-                WebResponse result2;
+                request.Proxy = proxy;
+                WebResponse response;
 
-                result2 = r.GetResponse();
+                response = request.GetResponse();
 
                 // Get the stream containing content returned by the server
-                using (StreamReader sr = new StreamReader(result2.GetResponseStream()))
+                using (StreamReader sr = new StreamReader(response.GetResponseStream()))
                 {
                     // Read content
                     m_ErrorMessage.Add(sr.ReadToEnd());
@@ -518,7 +517,7 @@ namespace DDNSUpdateService
             catch (Exception ex)
             {
                 result = false;
-                m_ErrorMessage.Add(ex.Message.ToString());
+                m_ErrorMessage.Add(ex.Message);
             }
 
             return result;

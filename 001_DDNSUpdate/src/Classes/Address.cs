@@ -40,15 +40,15 @@ namespace DDNS_Update.Classes
                 int DomainCount = doc.DocumentElement.ChildNodes[i].ChildNodes.Count;
                 for (int ii = 0; ii < DomainCount; ii++)
                 {
-                    String m_Username=doc.DocumentElement.ChildNodes[i].Attributes["UserName"].Value;
-                    String m_Password=doc.DocumentElement.ChildNodes[i].Attributes["UniqueKey"].Value;
-                    String m_ServiceProvider=doc.DocumentElement.ChildNodes[i].Attributes["ServiceProvider"].Value;
-                    String m_DomainName=doc.DocumentElement.ChildNodes[i].ChildNodes[ii].Attributes["name"].Value;
-                    bool m_IsActive=Convert.ToBoolean(doc.DocumentElement.ChildNodes[i].ChildNodes[ii].Attributes["Active"].Value);
-                    String m_Guid=doc.DocumentElement.ChildNodes[i].ChildNodes[ii].Attributes["guid"].Value;
-                    String m_UpdatedIP = doc.DocumentElement.ChildNodes[i].ChildNodes[ii].Attributes["currentIP"].Value;
-                    Account m_ThisAccount = new Account(m_Username,m_Password,m_DomainName,m_IsActive,m_ServiceProvider,m_Guid,m_UpdatedIP);
-                    m_Accounts.Add(m_ThisAccount);
+                    String username=doc.DocumentElement.ChildNodes[i].Attributes["UserName"].Value;
+                    String encryptedPassword=doc.DocumentElement.ChildNodes[i].Attributes["UniqueKey"].Value;
+                    String serviceProvider=doc.DocumentElement.ChildNodes[i].Attributes["ServiceProvider"].Value;
+                    String domainName=doc.DocumentElement.ChildNodes[i].ChildNodes[ii].Attributes["name"].Value;
+                    bool isActive=Convert.ToBoolean(doc.DocumentElement.ChildNodes[i].ChildNodes[ii].Attributes["Active"].Value);
+                    String accountGuid=doc.DocumentElement.ChildNodes[i].ChildNodes[ii].Attributes["guid"].Value;
+                    String currentIP = doc.DocumentElement.ChildNodes[i].ChildNodes[ii].Attributes["currentIP"].Value;
+                    Account account = new Account(username,encryptedPassword,domainName,isActive,serviceProvider,accountGuid,currentIP);
+                    m_Accounts.Add(account);
                 }
             }
 
@@ -57,93 +57,93 @@ namespace DDNS_Update.Classes
         public bool update()
         {
             int Count = m_Accounts.Count;
-            bool isSuccesfull = true;
+            bool isSuccessful = true;
             m_ErrorMessage = new List<string>();
             for (int i = 0; i < Count; i++)
             {
                 if (m_Accounts[i].IsActive)
                 {
-                    String m_ServiceProvider = m_Accounts[i].ServiceProvider;
+                    String serviceProvider = m_Accounts[i].ServiceProvider;
                     String ReturnValue= "Not Updated";
                     try
                     {
-                        if (m_ServiceProvider == "DHIS")
+                        if (serviceProvider == "DHIS")
                         {
                             ReturnValue = m_Services.updateDHIS(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
-                            m_Accounts[i].CurrentIP = IP.ToString();
+                            m_Accounts[i].CurrentIP = IP;
                         }
                         if (m_Accounts[i].CurrentIP != IP)
                         {
-                            if (m_ServiceProvider == "ZoneEdit")
+                            if (serviceProvider == "ZoneEdit")
                             {
                                 ReturnValue = m_Services.updateZoneEdit(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "DynDns")
+                            else if (serviceProvider == "DynDns")
                             {
                                 ReturnValue = m_Services.updateDynDNS(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "SelfHost")
+                            else if (serviceProvider == "SelfHost")
                             {
                                 ReturnValue = m_Services.updateSelfHost(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "Quint NS")
+                            else if (serviceProvider == "Quint NS")
                             {
                                 ReturnValue = m_Services.updateQuint(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "MyDyn.de")
+                            else if (serviceProvider == "MyDyn.de")
                             {
                                 ReturnValue = m_Services.updateMyDyn(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "OpenDNS")
+                            else if (serviceProvider == "OpenDNS")
                             {
                                 ReturnValue = m_Services.updateOpenDNS(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "easyDNS")
+                            else if (serviceProvider == "easyDNS")
                             {
                                 ReturnValue = m_Services.updateEasyDNS(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "ChangeIP")
+                            else if (serviceProvider == "ChangeIP")
                             {
                                 ReturnValue = m_Services.updateChangeIP(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "Loopia")
+                            else if (serviceProvider == "Loopia")
                             {
                                 ReturnValue = m_Services.updateLoopia(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "DtDNS")
+                            else if (serviceProvider == "DtDNS")
                             {
                                 ReturnValue = m_Services.updateDtDNS(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "mtgsy.net")
+                            else if (serviceProvider == "mtgsy.net")
                             {
                                 ReturnValue = m_Services.updateMtgsy(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "DNSMadeEasy")
+                            else if (serviceProvider == "DNSMadeEasy")
                             {
                                 ReturnValue = m_Services.updateDNSMadeEasy(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "Gradwell")
+                            else if (serviceProvider == "Gradwell")
                             {
                                 ReturnValue = m_Services.updateGradwell(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "Impulso")
+                            else if (serviceProvider == "Impulso")
                             {
                                 ReturnValue = m_Services.updateImpulso(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "DNSExit")
+                            else if (serviceProvider == "DNSExit")
                             {
                                 ReturnValue = m_Services.updateDNSExit(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "Enom")
+                            else if (serviceProvider == "Enom")
                             {
                                 ReturnValue = m_Services.updateEnom(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            else if (m_ServiceProvider == "DnsPark")
+                            else if (serviceProvider == "DnsPark")
                             {
                                 ReturnValue = m_Services.updateDnsPark(m_Accounts[i].UserName, m_Accounts[i].Password, m_Accounts[i].DomainName, IP);
                             }
-                            m_Accounts[i].CurrentIP = IP.ToString();
-                            updateAccount(m_Accounts[i].UserName, m_Accounts[i].DomainName, m_Accounts[i].Password, i, true, m_ServiceProvider, m_Accounts[i].AccountGuid,IP.ToString());
+                            m_Accounts[i].CurrentIP = IP;
+                            updateAccount(m_Accounts[i].UserName, m_Accounts[i].DomainName, m_Accounts[i].Password, i, true, serviceProvider, m_Accounts[i].AccountGuid,IP);
                         }
 
                         //Historie opdateer
@@ -161,7 +161,7 @@ namespace DDNS_Update.Classes
                     }
                     catch (Exception e)
                     {
-                        isSuccesfull = false;
+                        isSuccessful = false;
                         m_ErrorMessage.Add(e.Message);
                         //Historie opdateer
                         ReturnValue = e.ToString();
@@ -176,7 +176,7 @@ namespace DDNS_Update.Classes
                     }
                 }
             }
-            return isSuccesfull;
+            return isSuccessful;
         }
 
         public void getHistory(ref ListView lstHistory,ref ProgressBar pgbHistory)
@@ -206,7 +206,6 @@ namespace DDNS_Update.Classes
             pgbHistory.Maximum = 100;
             double iValue = (0.01 * document.DocumentElement.ChildNodes.Count);
             double iTest = iValue;
-            int iPercentage = 1;
             m_BisHistoryBusy = true;
             for (int i = 0; i < document.DocumentElement.ChildNodes.Count; i++)
             {
@@ -224,7 +223,6 @@ namespace DDNS_Update.Classes
                 {
                     pgbHistory.Increment(1);
                     iTest += iValue;
-                    iPercentage = iPercentage + 1;
                 }
                 Application.DoEvents();
             }
@@ -241,11 +239,11 @@ namespace DDNS_Update.Classes
 
         public bool refresh() 
         {
-            bool isSuccesfull = true;
+            bool isSuccessful = true;
             m_ErrorMessage = new List<string>();
             try
             {
-                String HtmlFiles = "http://www.whatismyip.com/automation/n09230945.asp";
+                String whatIsMyIp = "http://www.whatismyip.com/automation/n09230945.asp";
                 String myIp = "http://www.ipcheck.example/myip.php";
                 WebRequest req;
                 WebResponse resp;
@@ -272,7 +270,7 @@ namespace DDNS_Update.Classes
                 }
                 catch (Exception)
                 {
-                    req = WebRequest.Create(HtmlFiles);
+                    req = WebRequest.Create(whatIsMyIp);
                     req.Proxy = webProxy;
                     req.Timeout = 5000;
                     resp = req.GetResponse();
@@ -285,10 +283,10 @@ namespace DDNS_Update.Classes
             }
             catch (Exception ex)
             {
-                isSuccesfull = false;
-                m_ErrorMessage.Add(ex.Message.ToString());
+                isSuccessful = false;
+                m_ErrorMessage.Add(ex.Message);
             }
-            return isSuccesfull;
+            return isSuccessful;
         }
 
         public void updateAccount(string username,string domainname,string password,int index,bool isActive,string serviceProvider,string accountGuid,string accountIP)
@@ -310,7 +308,7 @@ namespace DDNS_Update.Classes
 
         public bool newAccount(string username, string domainname, string password, bool isActive, string serviceProvider)
         {
-            bool isSuccesfull = true;
+            bool isSuccessful = true;
             m_ErrorMessage = new List<string>();
             for (int i = 0; i < m_Accounts.Count; i++)
             {
@@ -352,10 +350,10 @@ namespace DDNS_Update.Classes
                 document.DocumentElement.InnerXml += newItem;
             }
             document.Save(Application.StartupPath + @"\XML\Accounts.xml");
-            return isSuccesfull;
+            return isSuccessful;
         }
 
-        public void deleteAcount(int index)
+        public void deleteAccount(int index)
         {
             XmlDocument document = new XmlDocument();
             document.Load(Application.StartupPath + @"\XML\Accounts.xml");
@@ -392,12 +390,11 @@ namespace DDNS_Update.Classes
 
         public bool getInfo()
         {
-            bool isSuccesfull = true;
+            bool isSuccessful = true;
             m_ErrorMessage = new List<string>();
             try
             {
                 String HtmlFiles = "http://www.updater-vendor.example/information/info.html";
-                WebRequest myRequest = null;
                 IWebProxy webProxy = null;
                 if (m_Settings.UseProxy)
                 {
@@ -412,9 +409,8 @@ namespace DDNS_Update.Classes
                     }
                     webProxy = new WebProxy(m_Settings.ProxyAddress + ":" + m_Settings.Port, true, null, cred);
                 }
-                myRequest = WebRequest.Create(HtmlFiles);
-                myRequest.Method = "GET";
-                HttpWebRequest Req = (HttpWebRequest)myRequest;
+                HttpWebRequest Req = (HttpWebRequest)WebRequest.Create(HtmlFiles);
+                Req.Method = "GET";
                 Req.Proxy = webProxy;
                 Req.ContentType = "text/html; charset=utf-8";
                 Req.UserAgent = "QuaviLia-DDNS Updater-1.0";
@@ -428,10 +424,10 @@ namespace DDNS_Update.Classes
             }
             catch (Exception ex)
             {
-                isSuccesfull = false;
-                m_ErrorMessage.Add(ex.Message.ToString());
+                isSuccessful = false;
+                m_ErrorMessage.Add(ex.Message);
             }
-            return isSuccesfull;
+            return isSuccessful;
         }
 
         public Services DNSServices { get { return m_Services; } }
