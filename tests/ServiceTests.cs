@@ -29,7 +29,7 @@ namespace DDNSUpdate.Tests
             Service.StartIdle();
             using (Window window = new Window())
             {
-                window.Click("btnService_Click");
+                window.Click("btnStop_Click");
                 Data.AddAccount("joe", name, true, "ZoneEdit");
                 window.Click("btnStart_Click");
                 Data.WaitFor(() => Data.Records().ContainsKey(name) && Data.HistoryCount() == 1);

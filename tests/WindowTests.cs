@@ -105,7 +105,7 @@ namespace DDNSUpdate.Tests
         {
             using (Window window = new Window())
             {
-                window.Click("btnService_Click");
+                window.Click("btnStop_Click");
                 Assert.False(Service.Running);
                 Assert.True(window.Get<Button>("btnStart").Enabled);
 

@@ -83,7 +83,7 @@ namespace DDNS_Update
             this.pgbHistory = new System.Windows.Forms.ProgressBar();
             this.lblHistoryError = new System.Windows.Forms.Label();
             this.btnClearHistory = new System.Windows.Forms.Button();
-            this.btn = new System.Windows.Forms.Button();
+            this.btnHistoryClose = new System.Windows.Forms.Button();
             this.lstHistory = new System.Windows.Forms.ListView();
             this.tabInformation = new System.Windows.Forms.TabPage();
             this.brwRss = new System.Windows.Forms.WebBrowser();
@@ -166,7 +166,7 @@ namespace DDNS_Update
             this.btnStop.TabIndex = 5;
             this.btnStop.Text = "Stop Service";
             this.btnStop.UseVisualStyleBackColor = true;
-            this.btnStop.Click += new System.EventHandler(this.btnService_Click);
+            this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
             // 
             // btnUpdate
             // 
@@ -630,7 +630,7 @@ namespace DDNS_Update
             this.tabHistory.Controls.Add(this.pgbHistory);
             this.tabHistory.Controls.Add(this.lblHistoryError);
             this.tabHistory.Controls.Add(this.btnClearHistory);
-            this.tabHistory.Controls.Add(this.btn);
+            this.tabHistory.Controls.Add(this.btnHistoryClose);
             this.tabHistory.Controls.Add(this.lstHistory);
             this.tabHistory.Location = new System.Drawing.Point(4, 22);
             this.tabHistory.Name = "tabHistory";
@@ -667,15 +667,15 @@ namespace DDNS_Update
             this.btnClearHistory.UseVisualStyleBackColor = true;
             this.btnClearHistory.Click += new System.EventHandler(this.btnClearHistory_Click);
             // 
-            // btn
+            // btnHistoryClose
             // 
-            this.btn.Location = new System.Drawing.Point(489, 288);
-            this.btn.Name = "btn";
-            this.btn.Size = new System.Drawing.Size(75, 23);
-            this.btn.TabIndex = 2;
-            this.btn.Text = "Close";
-            this.btn.UseVisualStyleBackColor = true;
-            this.btn.Click += new System.EventHandler(this.Close_Click);
+            this.btnHistoryClose.Location = new System.Drawing.Point(489, 288);
+            this.btnHistoryClose.Name = "btnHistoryClose";
+            this.btnHistoryClose.Size = new System.Drawing.Size(75, 23);
+            this.btnHistoryClose.TabIndex = 2;
+            this.btnHistoryClose.Text = "Close";
+            this.btnHistoryClose.UseVisualStyleBackColor = true;
+            this.btnHistoryClose.Click += new System.EventHandler(this.Close_Click);
             // 
             // lstHistory
             // 
@@ -853,7 +853,7 @@ namespace DDNS_Update
         private System.Windows.Forms.Label lblSettingsError;
         private System.Windows.Forms.ListView lstHistory;
         private System.Windows.Forms.Button btnClearHistory;
-        private System.Windows.Forms.Button btn;
+        private System.Windows.Forms.Button btnHistoryClose;
         private System.Windows.Forms.Label lblHistoryError;
         private System.Windows.Forms.Button btnAccountsClose;
         private System.Windows.Forms.Button btnDelete;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml;
 using System.ServiceProcess;
 using System.IO;
 using System.Security.AccessControl;
@@ -362,7 +361,7 @@ namespace DDNS_Update
             catch (Exception ex)
             {
                 //show error ...
-                lblStatusError.Text = ex.Message.ToString();
+                lblStatusError.Text = ex.Message;
                 //set mouse to default ...
                 Cursor = Cursors.Default;
             }
@@ -375,7 +374,7 @@ namespace DDNS_Update
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnService_Click(object sender, EventArgs e)
+        private void btnStop_Click(object sender, EventArgs e)
         {
             try
             {
@@ -494,7 +493,7 @@ namespace DDNS_Update
                 //restore cursor ...
                 Cursor = Cursors.Default;
                 //show any exceptions ...
-                lblSettingsError.Text = ex.Message.ToString();
+                lblSettingsError.Text = ex.Message;
             }
             //restore cursor ...
             Cursor = Cursors.Default;
@@ -528,10 +527,6 @@ namespace DDNS_Update
             }
             // get selected item ...
             int index = lstAccounts.SelectedIndices[0];
-            XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
-            //open accounts file ...
-            doc.Load(Application.StartupPath + @"\XML\Accounts.xml");
             //set the values ...
             txtUserName.Text = m_Address.Accounts[index].UserName;
             txtDomainName.Text = m_Address.Accounts[index].DomainName;
@@ -599,7 +594,7 @@ namespace DDNS_Update
                     //restore cursor ...
                     Cursor = Cursors.Default;
                     //show error ...
-                    lblAccountsError.Text = ex.Message.ToString();
+                    lblAccountsError.Text = ex.Message;
                 }
                 
 
@@ -668,7 +663,7 @@ namespace DDNS_Update
                 //set cursor to default ...
                 Cursor = Cursors.Default;
                 //show errors ...
-                lblAccountsError.Text = ex.Message.ToString();
+                lblAccountsError.Text = ex.Message;
             }
             //set cursor to default ...
             Cursor = Cursors.Default;
@@ -725,7 +720,7 @@ namespace DDNS_Update
                 //restore cursor ...
                 Cursor = Cursors.Default;
                 //show errors ...
-                lblAccountsError.Text = ex.Message.ToString();
+                lblAccountsError.Text = ex.Message;
             }
             //restore cursor ...
             Cursor = Cursors.Default;
