@@ -14,13 +14,13 @@ namespace DDNSUpdateService
         string m_Guid;
         string m_CurrentIP;
 
-        public Account(string username, string encryptyedPassword, string domainname, Boolean isActive, string serviceProvider, string accountGuid, string currentIP)
+        public Account(string username, string encryptedPassword, string domainname, Boolean isActive, string serviceProvider, string accountGuid, string currentIP)
         {
             m_Utils = new Utils();
 
             m_DomainName = domainname;
             m_Username = username;
-            m_Password = m_Utils.Decrypt(encryptyedPassword);
+            m_Password = m_Utils.Decrypt(encryptedPassword);
             m_IsActive = isActive;
             m_ServiceProvider = serviceProvider;
             m_Guid = accountGuid;

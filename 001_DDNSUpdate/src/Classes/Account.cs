@@ -13,12 +13,12 @@ namespace DDNS_Update.Classes
         private String m_CurrentIP;
         private Utils m_Utils;
 
-        public Account(String username, String encryptyedPassword, String domainname, bool isActive, String serviceProvider,String accountGuid,String currentIP)
+        public Account(String username, String encryptedPassword, String domainname, bool isActive, String serviceProvider,String accountGuid,String currentIP)
         {
             m_Utils = new Utils();
             m_DomainName = domainname;
             m_Username = username;
-            m_Password = m_Utils.Decrypt(encryptyedPassword);
+            m_Password = m_Utils.Decrypt(encryptedPassword);
             m_IsActive = isActive;
             m_ServiceProvider = serviceProvider;
             m_Guid = accountGuid;
