@@ -9,21 +9,11 @@ namespace DDNSUpdateService
         static void Main()
         {
             ServiceBase[] ServicesToRun;
-#if (!DEBUG)
-
             ServicesToRun = new ServiceBase[] 
 			{ 
 				new DDNSUpdate() 
 			};
             ServiceBase.Run(ServicesToRun);
-#else
-
-            ServicesToRun = new ServiceBase[] 
-			{ 
-				new DDNSUpdate() 
-			};
-            ServiceBase.Run(ServicesToRun);
-#endif
         }
     }
 }
